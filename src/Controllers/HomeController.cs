@@ -1,0 +1,24 @@
+using System;
+using System.Web;
+using System.Web.Mvc;
+
+namespace Telvalia.Controllers
+{
+    public class HomeController : Controller
+    {
+        public ActionResult Index() => View();
+        public ActionResult About() {
+            ViewBag.Message = "Your application description page.";
+
+            return View();
+        }
+
+        public ActionResult Contact() {
+            ViewBag.Message = "Your contact page.";
+
+            return View();
+        }
+
+      
+    }
+}
