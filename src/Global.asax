@@ -1,0 +1,1 @@
+<%@ Application Inherits="Telvalia.MvcApplication" Language="C#" %>

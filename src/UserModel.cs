@@ -1,0 +1,10 @@
+using System.ComponentModel.DataAnnotations;
+
+namespace Telvalia
+{
+    public class UserModel
+    {
+        [Key]
+        public int UserID { get; set; }
+    }
+}
