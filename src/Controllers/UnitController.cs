@@ -11,6 +11,7 @@ namespace Telvalia.Controllers
     public class UnitController : Controller
     {
         public dbContext db=new dbContext();
+        private static readonly object UnitIDLock = new object();
 
         public ActionResult Index()
         {
@@ -42,10 +43,13 @@ namespace Telvalia.Controllers
 
                            
 
-                int UnitID = db.UnitModels.DefaultIfEmpty().Max(r => r == null ? 0 : r.UnitID);
-                obj.UnitID = UnitID + 1;
-                db.UnitModels.Add(obj);
-                db.SaveChanges();
+                lock (UnitIDLock)
+                {
+                    int UnitID = db.UnitModels.DefaultIfEmpty().Max(r => r == null ? 0 : r.UnitID);
+                    obj.UnitID = UnitID + 1;
+                    db.UnitModels.Add(obj);
+                    db.SaveChanges();
+                }
                 TempData["Create"] = "Create Record";
                 return RedirectToAction("Index");
             }
@@ -69,27 +73,33 @@ namespace Telvalia.Controllers
         {
             if (ModelState.IsValid)
             {
-                dbContext dbnew = new dbContext();
-                UnitModel ui1 = dbnew.UnitModels.Where(x => x.UnitID == obj.UnitID).SingleOrDefault();
-
-                if (ui1.UnitName != obj.UnitName)
+                using (dbContext dbnew = new dbContext())
                 {
-                    bool IsDuplicate = dbnew.UnitModels.Any(x => x.UnitName == obj.UnitName);
-                    if (IsDuplicate)
+                    UnitModel ui1 = dbnew.UnitModels.Where(x => x.UnitID == obj.UnitID).SingleOrDefault();
+                    if (ui1 == null)
                     {
-                        ModelState.AddModelError("UnitName", "Duplicate Record Found");
-                        return View();
+                        return HttpNotFound();
                     }
 
+                    if (ui1.UnitName != obj.UnitName)
+                    {
+                        bool IsDuplicate = dbnew.UnitModels.Any(x => x.UnitName == obj.UnitName);
+                        if (IsDuplicate)
+                        {
+                            ModelState.AddModelError("UnitName", "Duplicate Record Found");
+                            return View();
+                        }
+
+                        db.Entry(obj).State = EntityState.Modified;
+                        db.SaveChanges();
+                        TempData["Edit"] = "Edit Record";
+                        return RedirectToAction("Index");
+                    }
                     db.Entry(obj).State = EntityState.Modified;
                     db.SaveChanges();
                     TempData["Edit"] = "Edit Record";
                     return RedirectToAction("Index");
                 }
-                db.Entry(obj).State = EntityState.Modified;
-                db.SaveChanges();
-                TempData["Edit"] = "Edit Record";
-                return RedirectToAction("Index");
             }
             return View();
         }
@@ -119,5 +129,13 @@ namespace Telvalia.Controllers
             
         }
 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                db.Dispose();
+            }
+            base.Dispose(disposing);
+        }
     }
 }
