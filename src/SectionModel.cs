@@ -14,11 +14,11 @@ namespace Telvalia
         public int SectionID { get; set; }
 
         /// <summary>
-        /// Holds the section name despite the property name; required, so it cannot be empty.
+        /// Required, so it cannot be empty.
         /// </summary>
         [Required(ErrorMessage = "Please Enter  Section Name")]
         [Display(Name = " Section Name")]
-        public string UnitName { get; set; }
+        public string SectionName { get; set; }
 
         [Display(Name = "Content")]
         public string Content { get; set; }
