@@ -75,13 +75,13 @@ namespace Telvalia.Controllers
             {
                 using (dbContext dbnew = new dbContext())
                 {
-                    UnitModel ui1 = dbnew.UnitModels.Where(x => x.UnitID == obj.UnitID).SingleOrDefault();
-                    if (ui1 == null)
+                    UnitModel savedUnit = dbnew.UnitModels.Where(x => x.UnitID == obj.UnitID).SingleOrDefault();
+                    if (savedUnit == null)
                     {
                         return HttpNotFound();
                     }
 
-                    if (ui1.UnitName != obj.UnitName)
+                    if (savedUnit.UnitName != obj.UnitName)
                     {
                         bool IsDuplicate = dbnew.UnitModels.Any(x => x.UnitName == obj.UnitName);
                         if (IsDuplicate)
